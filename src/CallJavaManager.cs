@@ -22,7 +22,7 @@ public class CallJavaManager : MonoBehaviour
     public void ShowVideo()
     {
         AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        unityPlayer.GetStatic<AndroidJavaObject>("currentActivity").Call("ShowVideo");
+        IsFinsh = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity").Call<bool>("ShowVideo");
     }
 }
 }

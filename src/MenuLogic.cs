@@ -151,14 +151,14 @@ public class MenuLogic : MonoBehaviour
     /// </summary>
     private void SetGameTimes()
     {
-        int day = System.DateTime.Now.Day;
+        int day = (System.DateTime.Today - System.DateTime.MinValue).Days;
         // The default is today, so on first launch no reset happens and reads of the count fall
         // back to 10.
         if (PlayerPrefs.GetInt("做算数天数", day) != day)
         {
             PlayerPrefs.SetInt("做算数次数", 10);
         }
-        // Stores today's day of month so later launches on the same day keep the remaining count.
+        // Stores today's day number so later launches on the same day keep the remaining count.
         PlayerPrefs.SetInt("做算数天数", day);
     }
     private void Update()
@@ -191,8 +191,8 @@ public class MenuLogic : MonoBehaviour
         if (CallJavaManager.IsFinsh)
         {
             CallJavaManager.IsFinsh = false;
+            PlayerPrefs.SetInt("做算数次数", num + 1);
         }
-        PlayerPrefs.SetInt("做算数次数", num + 1);
     }
     #endregion
 }

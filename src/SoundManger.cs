@@ -29,15 +29,11 @@ public class SoundManger : MonoBehaviour
     private void Update()
     {
         time = Isstar ? time + Time.deltaTime : 0;
-        while (time >= 1 && lengquenum > 0)
+        for (; time >= 1 && lengquenum > 0; time--)
         {
-            time--;
             lengquenum--;
         }
-        if (lengquenum == 0)
-        {
-            Isstar = false;
-        }
+        Isstar &= lengquenum > 0;
     }
     /// <summary>
     /// 播放点击音效

@@ -69,12 +69,13 @@ public class AudioSource
         Console.WriteLine("(click)");
     }
 }
-// No Android app here: a call prints the Java method it was asked for.
+// No Android app here: a call prints the Java method; a typed y means the video was watched.
 public class AndroidJavaObject
 {
-    public void Call(string methodName)
+    public T Call<T>(string methodName)
     {
         Console.WriteLine("Android call: " + methodName);
+        return (T)(object)(Console.ReadLine() == "y");
     }
 }
 public class AndroidJavaClass

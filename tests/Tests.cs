@@ -9,7 +9,7 @@ public class Tests
     [Fact]
     public void PlaysResetOnAnotherDayAndStayOnTheSameDay()
     {
-        PlayerPrefs.SetInt("做算数天数", DateTime.Now.Day + 1);
+        PlayerPrefs.SetInt("做算数天数", 0);
         PlayerPrefs.SetInt("做算数次数", 3);
         Assert.Contains("plays 10", new Example().Frame(0, ""));
         PlayerPrefs.SetInt("做算数次数", 3);
@@ -17,17 +17,13 @@ public class Tests
     }
 
     [Fact]
-    public void LaterEnableShowsGameOverAtFullScale()
+    public void FirstEnableShowsStartAtFullScaleLaterGameOver()
     {
         Example example = new Example();
         Assert.StartsWith("start MATHGAME", example.Frame(0, ""));
-        example.Frame(0, "OnDisable");
-        foreach (Transform letter in example.Menu.Title)
-        {
-            letter.localScale = default;
-        }
-        Assert.StartsWith("game-over GAMEOVER", example.Frame(0, "OnEnable"));
         Assert.All(example.Menu.Title, letter => Assert.Equal(Vector3.one, letter.localScale));
+        example.Frame(0, "OnDisable");
+        Assert.StartsWith("game-over GAMEOVER", example.Frame(0, "OnEnable"));
     }
 
     [Fact]
@@ -58,13 +54,12 @@ public class Tests
     public void VideoAddsAPlayThenLocksForThirtySeconds()
     {
         PlayerPrefs.SetInt("做算数次数", 10);
+        Console.SetIn(new StringReader("y\nn"));
         Example example = new Example();
         Assert.EndsWith("plays 11 video 冷却：30", example.Frame(0, "AddGameTimes"));
-        for (int second = 1; second < 30; second++)
-        {
-            example.Frame(1, "");
-        }
+        example.Frame(29, "");
         Assert.EndsWith("plays 11 video 冷却：1", example.Frame(0, "AddGameTimes"));
         Assert.EndsWith("plays 11 video on", example.Frame(1, ""));
+        Assert.EndsWith("plays 11 video 冷却：30", example.Frame(0, "AddGameTimes"));
     }
 }
